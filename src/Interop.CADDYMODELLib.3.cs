@@ -188,5 +188,24 @@ namespace CADDYMODELLib
         /// </summary>
         [MethodImpl(MethodImplOptions.InternalCall)]
         public virtual extern void Notify([In, MarshalAs(UnmanagedType.BStr)] string bstrEventName, [In, MarshalAs(UnmanagedType.IUnknown)] object pData);
+
+        public virtual extern event _ICADdyAttributeEvents_OnSplitEventHandler OnSplit;
+        public virtual extern event _ICADdyAttributeEvents_OnMergeEventHandler OnMerge;
+        public virtual extern event _ICADdyAttributeEvents_OnCopyEventHandler OnCopy;
+        public virtual extern event _ICADdyAttributeEvents_OnModifyEventHandler OnModify;
+        public virtual extern event _ICADdyAttributeEvents_OnDeleteEventHandler OnDelete;
+        public virtual extern event _ICADdyAttributeEvents_OnNotifyEventHandler OnNotify;
+        public virtual extern event _ICADdyAttributeEvents_OnAddChildEventHandler OnAddChild;
+        public virtual extern event _ICADdyAttributeEvents_OnRemoveChildEventHandler OnRemoveChild;
+        public virtual extern event _ICADdyAttributeEvents_OnInitModifyEventHandler OnInitModify;
+        public virtual extern event _ICADdyAttributeEvents_OnExitModifyEventHandler OnExitModify;
+        public virtual extern event _ICADdyAttributeEvents_OnInitDynamicEventHandler OnInitDynamic;
+        public virtual extern event _ICADdyAttributeEvents_OnExitDynamicEventHandler OnExitDynamic;
+        public virtual extern event _ICADdyAttributeEvents_OnAbortDynamicEventHandler OnAbortDynamic;
+        public virtual extern event _ICADdyAttributeEvents_On2DModifyEventHandler On2DModify;
+        public virtual extern event _ICADdyAttributeEvents_On3DModifyEventHandler On3DModify;
+        public virtual extern event _ICADdyAttributeEvents_OnAddToParentEventHandler OnAddToParent;
+        public virtual extern event _ICADdyAttributeEvents_OnRemoveFromParentEventHandler OnRemoveFromParent;
+        public virtual extern event _ICADdyAttributeEvents_OnModifyAppearanceEventHandler OnModifyAppearance;
     }
 }
