@@ -235,15 +235,15 @@ namespace ModelServerStandIn
             return new CADdy3DPosition { X = a.X + t * (b.X - a.X), Y = a.Y + t * (b.Y - a.Y), Z = a.Z + t * (b.Z - a.Z) };
         }
 
-        void Locate(double ratio, out int segment, out double t)
+        int SegmentAt(double ratio)
         {
             double rest = ratio * Length();
-            segment = 0;
+            int segment = 0;
             while (segment < positions.Count - 2 && rest > SegmentLength(segment))
             {
                 rest -= SegmentLength(segment++);
             }
-            t = rest / SegmentLength(segment);
+            return segment;
         }
 
         /// <summary>
@@ -372,9 +372,7 @@ namespace ModelServerStandIn
 
         public CADdy2DUnitVector get_TangentAtRatio(double dRatio)
         {
-            int segment;
-            double t;
-            Locate(dRatio, out segment, out t);
+            int segment = SegmentAt(dRatio);
             double length = SegmentLength(segment);
             return new CADdy2DUnitVector
             {
