@@ -1398,8 +1398,9 @@ namespace CADDYMODELLib
 
         public void Dispose()
         {
-            // The explicit call runs the finalizer body now. SuppressFinalize then keeps the GC
-            // from running it a second time.
+            // The explicit call runs the Finalize body in the other partial now. That Finalize is a
+            // plain method, not a destructor, so the GC never runs it and SuppressFinalize changes
+            // nothing.
             Finalize();
             GC.SuppressFinalize(this);
         }
