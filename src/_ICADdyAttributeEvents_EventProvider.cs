@@ -39,10 +39,10 @@ namespace CADDYMODELLib
             // variable.
             Guid GUID = new Guid(new byte[] { 0x02, 0xCA, 0xD5, 0x44, 0xF6, 0x2B, 0xD4, 0x11, 0xAC, 0x8F, 0x00, 0x10, 0x5A, 0x49, 0x25, 0xFC });
             m_ConnectionPointContainer.FindConnectionPoint(ref GUID, out pCP);
-            m_ConnectionPoint = (IConnectionPoint)pCP;
+            m_ConnectionPoint = pCP;
             // A new list is built each time, because the last remove sets this field to null
             // before any reconnect.
-            m_aEventSinkHelpers = new System.Collections.ArrayList();
+            m_aEventSinkHelpers = new ArrayList();
         }
 
         /// <summary>
